@@ -1,4 +1,4 @@
-// Does the engine's part: builds scene 0, then runs a frame for each line of input.
+// Does the engine's part: builds scene 0, then runs a frame per line read.
 // A line holds keys (UpArrow, DownArrow, LeftArrow, RightArrow) and contacts: snow, air, head, finish.
 using System.Reflection;
 using UnityEngine;
@@ -50,11 +50,11 @@ public static class Ride
                 }
                 else if (word == "head")
                 {
-                    rider.SendMessage("OnTriggerEnter2D", slope.AddComponent<Collider2D>());
+                    rider.SendMessage("OnTriggerEnter2D", new Collider2D { gameObject = slope });
                 }
                 else if (word == "finish")
                 {
-                    finish.SendMessage("OnTriggerEnter2D", rider.AddComponent<Collider2D>());
+                    finish.SendMessage("OnTriggerEnter2D", new Collider2D { gameObject = rider });
                 }
             }
         }
